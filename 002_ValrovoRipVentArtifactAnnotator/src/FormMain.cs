@@ -1178,7 +1178,7 @@ namespace Valrovo.RipVent.ArtifactAnnotator
                 {
                     var sem = s.Tag as SeriesEventMarker;
                     var solutionResult = s.SolveYValueAtXValue(x);
-                    if (solutionResult.SolveStatus == LineSeriesSolveStatus.ResultFound)
+                    if (solutionResult.SolveStatus != LineSeriesSolveStatus.ResultFound)
                     {
                         sem.Visible = false;
                     }
@@ -1839,8 +1839,9 @@ namespace Valrovo.RipVent.ArtifactAnnotator
             }
             catch (Exception)
             {
-                // The form cannot be used without the type list, so it closes as soon as it loads.
-                this.Load += (s, e) => this.Close();
+                // The form cannot be used without the type list, so it closes as soon as it has
+                // loaded (closing within Load itself fails under Mono).
+                this.Load += (s, e) => this.BeginInvoke(new Action(this.Close));
 
                 // Code is still null when the failure happened before any line was read, such as a
                 // missing file or invalid Base64. Otherwise it holds the line that failed.

@@ -1,4 +1,4 @@
-using Arction.WinForms.Charting.LightningChartUltimate;
+using Arction.WinForms.Charting;
 using System;
 using System.Reflection;
 using System.Windows.Forms;
