@@ -107,10 +107,18 @@ namespace Valrovo.RipVent.Tests
             return path;
         }
 
+        /// <summary>
+        /// Sets one of the user's settings, from which FormMain starts its file and folder dialogs.
+        /// </summary>
+        private static void SetSetting(string name, string value)
+        {
+            var settings = typeof(FormMain).Assembly.GetType("Valrovo.RipVent.ArtifactAnnotator.Properties.Settings");
+            settings.GetProperty(name).SetValue(settings.GetProperty("Default").GetValue(null), value);
+        }
+
         private void Open(string path)
         {
-            typeof(FormMain).Assembly.GetType("Valrovo.RipVent.ArtifactAnnotator.Properties.Settings").GetProperty("DataPath")
-                .SetValue(typeof(FormMain).Assembly.GetType("Valrovo.RipVent.ArtifactAnnotator.Properties.Settings").GetProperty("Default").GetValue(null), path);
+            SetSetting("DataPath", path);
             Click(form, "toolStripMenuItemFileOpen");
             asked.Remove(((FileDialog)Get(form, "openFileDialog")).Title);
         }
@@ -202,6 +210,10 @@ namespace Valrovo.RipVent.Tests
 
             var knob = (ChartEventMarker)Get(form, "knobZoomRight");
             Assert.Equal(4d, knob.XValue);
+            Drag(Over, y, (int)Math.Round(overX.ValueToCoord(4, true) + knob.Offset.X), (int)Math.Round(overX.ValueToCoord(6, true) + knob.Offset.X));
+            Assert.Equal(6d, band.ValueEnd, 0.1);
+            Assert.Equal(new[] { 1d, band.ValueEnd }, new[] { XAxis.Minimum, XAxis.Maximum });
+            Assert.Equal(band.ValueEnd, knob.XValue);
         }
 
         [Fact]
@@ -302,8 +314,15 @@ namespace Valrovo.RipVent.Tests
             Assert.True(((Control)Get(dialog, "groupPanelEsophagealPressure")).Visible);
 
             ((CheckBox)Get(dialog, "checkBoxEsophagealPressureVisible")).Checked = false;
+            ((ComboBox)Get(dialog, "comboBoxEsophagealPressureFilterOrder")).SelectedIndex = 1;
+            ((CheckBox)Get(dialog, "checkBoxSpirometryFlowFilterEnabled")).Checked = false;
             ((NumericUpDown)Get(dialog, "numericUpDownSpirometryFlowTriggerThreshold")).Value = 50000;
+            var fit = Get(form, "sigmoidFit");
             ((Button)Get(dialog, "buttonUpdate")).PerformClick();
+
+            Assert.NotSame(fit, Get(form, "sigmoidFit"));
+            var flow = ((Measurements)Get(form, "measurements")).Skip(100).Select(m => m.Flow);
+            Assert.Equal(flow, ((Signals)Get(form, "signals"))[SignalType.Fsp]);
 
             Assert.False(Configuration.GetValue<bool>(ConfigParam.EsophagealPressureVisible));
             Assert.Equal("tabPanelEsophagealPressure", Configuration.GetValue<string>(ConfigParam.ActiveTab));
@@ -357,6 +376,18 @@ namespace Valrovo.RipVent.Tests
             form.Close();
             Assert.Equal(new[] { "Save Confirmation" }, asked);
             Assert.Contains("XAxisMaximum=12", File.ReadAllLines(cfg));
+        }
+
+        [Fact]
+        public void ExportWritesTheTablesIntoTheChosenFolder()
+        {
+            Start();
+            var export = Path.Combine(dir, "export");
+            Directory.CreateDirectory(export);
+            SetSetting("ExportPath", export);
+            Click(form, "toolStripMenuItemFileExport");
+            Assert.Equal(3, File.ReadAllLines(Path.Combine(export, "run.artifacts.csv")).Length);
+            Assert.Contains(File.ReadAllLines(Path.Combine(export, "run.triggers.csv")), l => l.Contains(",Frip,Inspiration,"));
         }
     }
 }
