@@ -125,6 +125,9 @@ namespace Valrovo.RipVent.ArtifactAnnotator
                     index = -1;
                     break;
             }
+            // Without airway pressure the list has no "Paw", so the later signals stand one place up.
+            if (index > 1 && comboBoxMiscellaneousOverviewSignal.Items.Count < 6)
+                index -= 1;
             comboBoxMiscellaneousOverviewSignal.SelectedIndex = index;
         }
         string GetTabTitle(TabPanel tabPanel)

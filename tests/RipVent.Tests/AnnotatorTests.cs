@@ -90,9 +90,10 @@ namespace Valrovo.RipVent.Tests
         private List<IArtifact> Artifacts => ((Artifacts)Get(form, "artifacts")).ToList();
 
         /// <summary>
-        /// A 30 s recording at 200 Hz: breaths of 4 s in every signal, starting at 08:00.
+        /// A 30 s recording at 200 Hz: breaths of 4 s in every signal (Paw all zeros without airway
+        /// pressure), starting at 08:00.
         /// </summary>
-        internal static string WriteRecording(string dir, string name)
+        internal static string WriteRecording(string dir, string name, bool airwayPressure = true)
         {
             var path = Path.Combine(dir, name);
             var start = new DateTime(2024, 1, 1, 8, 0, 0);
@@ -101,7 +102,7 @@ namespace Valrovo.RipVent.Tests
             {
                 var s = Math.Sin(2 * Math.PI * i / 800);
                 lines.Add(String.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd HH:mm:ss.fff},{1},{2},{3},{4},{5}",
-                    start.AddMilliseconds(5 * i), 30000 * s, 10 + 5 * s, -3 * s, s, 0.5 * s));
+                    start.AddMilliseconds(5 * i), 30000 * s, airwayPressure ? 10 + 5 * s : 0, -3 * s, s, 0.5 * s));
             }
             File.WriteAllLines(path, lines);
             return path;
@@ -388,6 +389,29 @@ namespace Valrovo.RipVent.Tests
             Click(form, "toolStripMenuItemFileExport");
             Assert.Equal(3, File.ReadAllLines(Path.Combine(export, "run.artifacts.csv")).Length);
             Assert.Contains(File.ReadAllLines(Path.Combine(export, "run.triggers.csv")), l => l.Contains(",Frip,Inspiration,"));
+        }
+
+        [Fact]
+        public void RecordingWithoutAirwayPressureHidesItsLaneAndChoice()
+        {
+            form = new FormMain();
+            form.Show();
+            var path = WriteRecording(dir, "nopaw.csv", false);
+            var config = Config.Default();
+            config.SetValue(ConfigParam.MiscellaneousOverviewSignal, SignalType.Frip);
+            Config.Save(Path.ChangeExtension(path, "cfg"), config);
+            Open(path);
+            Assert.False(Configuration.GetValue<bool>(ConfigParam.Paw));
+            Assert.Equal(5, Zoom.ViewXY.YAxes.Count);
+            Assert.Null(Lane(SignalType.Paw));
+            Assert.StartsWith("Frip", Over.ViewXY.YAxes[0].Title.Text);
+
+            Click(form, "toolStripMenuItemConfigShowDialog");
+            var dialog = (FormConfig)Get(form, "formConfig");
+            Assert.False(((Control)Get(dialog, "tabPanelAirwayPressure")).Enabled);
+            var overview = (ComboBox)Get(dialog, "comboBoxMiscellaneousOverviewSignal");
+            Assert.DoesNotContain("Paw", overview.Items.Cast<string>());
+            Assert.Equal("Frip", overview.SelectedItem);
         }
     }
 }
