@@ -172,7 +172,7 @@ namespace Valrovo.RipVent.Common
         /// <summary>
         /// The first declared name of an enum value, so that aliases are always written alike.
         /// </summary>
-        private static string NameOf(Enum value)
+        internal static string NameOf(Enum value)
         {
             var field = value.GetType().GetFields(BindingFlags.Public | BindingFlags.Static)
                 .FirstOrDefault(f => f.GetValue(null).Equals(value));

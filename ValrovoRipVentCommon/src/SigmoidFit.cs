@@ -34,16 +34,6 @@ namespace Valrovo.RipVent.Common
             ConfigParam.SampleIgnoreCount
         };
 
-        private static readonly string[] SettingNames =
-        {
-            nameof(ConfigParam.EsophagealPressureFilterEnabled),
-            nameof(ConfigParam.EsophagealPressureFilterType),
-            nameof(ConfigParam.EsophagealPressureFilterOrder),
-            nameof(ConfigParam.EsophagealPressureFilterCornerFrequency),
-            nameof(ConfigParam.EsophagealPressureUseZeroDelayFilter),
-            nameof(ConfigParam.SampleIgnoreCount)
-        };
-
         private const string TriggerCountName = "Triggers";
 
         private readonly string[] settings;
@@ -76,7 +66,7 @@ namespace Valrovo.RipVent.Common
                 var config = Config.Empty();
                 for (var i = 0; i < SettingParams.Length; ++i)
                 {
-                    config.SetValue(SettingParams[i], ValueOf(lines, i, SettingNames[i]));
+                    config.SetValue(SettingParams[i], ValueOf(lines, i, Config.NameOf(SettingParams[i])));
                 }
                 var settings = SettingsOf(config);
                 var count = Int32.Parse(ValueOf(lines, SettingParams.Length, TriggerCountName), CultureInfo.InvariantCulture);
@@ -112,9 +102,9 @@ namespace Valrovo.RipVent.Common
         {
             var sigmoidFit = (SigmoidFit)fit;
             var lines = new List<string>();
-            for (var i = 0; i < SettingNames.Length; ++i)
+            for (var i = 0; i < SettingParams.Length; ++i)
             {
-                lines.Add(SettingNames[i] + "=" + sigmoidFit.settings[i]);
+                lines.Add(Config.NameOf(SettingParams[i]) + "=" + sigmoidFit.settings[i]);
             }
             lines.Add(TriggerCountName + "=" + sigmoidFit.triggers.Length.ToString(CultureInfo.InvariantCulture));
             foreach (var trigger in sigmoidFit.triggers)
