@@ -3,6 +3,7 @@
 using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Arction.WinForms.Charting.Axes;
 using Arction.WinForms.Charting.Views.ViewXY;
 
 namespace Arction.WinForms.Charting
@@ -18,6 +19,14 @@ namespace Arction.WinForms.Charting
         internal void RequestRepaint()
         {
             Owner?.Chart?.RequestRepaint();
+        }
+
+        /// <summary>
+        /// The owner's X axis at an index, or null when there is none.
+        /// </summary>
+        internal AxisX XAxisAt(int index)
+        {
+            return Owner != null && index >= 0 && index < Owner.XAxes.Count ? Owner.XAxes[index] : null;
         }
     }
 

@@ -55,8 +55,7 @@ namespace Arction.WinForms.Charting.EventMarkers
             RequestRepaint();
         }
 
-        internal AxisX XAxis =>
-            Owner != null && AssignXAxisIndex >= 0 && AssignXAxisIndex < Owner.XAxes.Count ? Owner.XAxes[AssignXAxisIndex] : null;
+        internal AxisX XAxis => XAxisAt(AssignXAxisIndex);
 
         internal void RaiseMovedByMouse(MouseEventArgs e)
         {

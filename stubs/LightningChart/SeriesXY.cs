@@ -155,8 +155,7 @@ namespace Arction.WinForms.Charting.SeriesXY
 
         internal bool IsDisposed { get; private set; }
 
-        internal AxisX XAxis =>
-            Owner != null && AssignXAxisIndex >= 0 && AssignXAxisIndex < Owner.XAxes.Count ? Owner.XAxes[AssignXAxisIndex] : null;
+        internal AxisX XAxis => XAxisAt(AssignXAxisIndex);
 
         /// <summary>
         /// Sets both ends; ValuesChanged is raised once, and only when an end really changes.
