@@ -29,7 +29,7 @@ namespace Valrovo.RipVent.Tests
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         private static readonly string AppFolder = AppDomain.CurrentDomain.BaseDirectory;
 
-        private readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        private readonly string dir = TestData.NewFolder();
         private readonly Queue<string> answers = new Queue<string>();
         private readonly List<string> asked = new List<string>();
         private readonly Timer timer = new Timer { Interval = 50 };
@@ -37,7 +37,6 @@ namespace Valrovo.RipVent.Tests
 
         public AnnotatorTests()
         {
-            Directory.CreateDirectory(dir);
             Environment.CurrentDirectory = AppFolder;
             timer.Tick += AnswerDialog;
             timer.Start();

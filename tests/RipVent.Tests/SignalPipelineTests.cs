@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using Valrovo.RipVent.ArtifactAnnotator;
 using Valrovo.RipVent.Automation;
 using Valrovo.RipVent.Common;
 using Xunit;
@@ -9,18 +10,6 @@ namespace Valrovo.RipVent.Tests
 {
     public class SignalPipelineTests
     {
-        private class TestArtifact : IArtifact
-        {
-            public double Minimum { get; set; }
-            public double Maximum { get; set; }
-            public double Duration => Maximum - Minimum;
-            public SignalType SignalType { get; set; }
-            public ArtifactCategory ArtifactCategory => ArtifactUtils.ComputeCategory(SignalType);
-            public int ArtifactCode { get; set; }
-            public string Save() => null;
-            public void Restore(string state) { }
-        }
-
         /// <summary>Breaths of 400 samples: inspiration in the first half, expiration in the second.</summary>
         private static int Breath(int i) => i % 400 < 200 ? 1 : -1;
 
@@ -53,8 +42,7 @@ namespace Valrovo.RipVent.Tests
         [Fact]
         public void ReadFilesGivesSignalsAndTriggers()
         {
-            var dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(dir);
+            var dir = TestData.NewFolder();
             var path = Path.Combine(dir, "run.csv");
             var start = new DateTime(2024, 3, 1, 12, 0, 0);
             File.WriteAllLines(path, new[] { "Time,Flow,Paw,Pes,RibCage,Abdomen" }.Concat(Enumerable.Range(0, 2000).Select(i =>
@@ -65,10 +53,10 @@ namespace Valrovo.RipVent.Tests
             config.SetValue(ConfigParam.CombinedRipFlowMValue, 2.0);
             Config.Save(Path.Combine(dir, "run.cfg"), config);
             var artifacts = Artifacts.Empty();
-            artifacts.Add(new TestArtifact { SignalType = SignalType.Pes, Minimum = 1.0 / 3, Maximum = 2.5, ArtifactCode = 3 });
+            artifacts.Add(Artifact.Create(1.0 / 3, 2.5, SignalType.Pes, 3));
             Artifacts.Save(Path.Combine(dir, "run.art"), artifacts);
 
-            var load = new LoadUtils((min, max, s, code) => new TestArtifact { Minimum = min, Maximum = max, SignalType = s, ArtifactCode = code });
+            var load = new LoadUtils((min, max, s, code) => Artifact.Create(min, max, s, code));
             Assert.True(load.ReadFiles(path), load.ErrorMessage);
             Directory.Delete(dir, true);
 
