@@ -205,14 +205,24 @@ namespace Valrovo.RipVent.Tests
             Assert.Equal(5d, XAxis.Minimum, 1);
             Assert.Equal(15d, XAxis.Maximum, 1);
 
-            XAxis.SetRange(1, 4);
-            Assert.Equal(new[] { 1d, 4d }, new[] { band.ValueBegin, band.ValueEnd });
+            // The wheel forward narrows the zoom span about the time under the pointer; over the overview it does nothing.
+            var overRange = new[] { overX.Minimum, overX.Maximum };
+            var at = X(7);
+            Call(Zoom, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, at, Y(Lane(SignalType.Fsp)), 120));
+            Call(Over, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, at, y, 120));
+            XAxis.CoordToValue(at, out var time, true);
+            Assert.Equal(7d, time, 1);
+            Assert.True(XAxis.Maximum - XAxis.Minimum < 9);
+            Assert.Equal(overRange, new[] { overX.Minimum, overX.Maximum });
+            Assert.Equal(new[] { XAxis.Minimum, XAxis.Maximum }, new[] { band.ValueBegin, band.ValueEnd });
+            var min = XAxis.Minimum;
 
             var knob = (ChartEventMarker)Get(form, "knobZoomRight");
-            Assert.Equal(4d, knob.XValue);
-            Drag(Over, y, (int)Math.Round(overX.ValueToCoord(4, true) + knob.Offset.X), (int)Math.Round(overX.ValueToCoord(6, true) + knob.Offset.X));
-            Assert.Equal(6d, band.ValueEnd, 0.1);
-            Assert.Equal(new[] { 1d, band.ValueEnd }, new[] { XAxis.Minimum, XAxis.Maximum });
+            Assert.Equal(XAxis.Maximum, knob.XValue);
+            Assert.Equal(XAxis.Maximum.ToString("0.000"), knob.Label.Text);
+            Drag(Over, y, (int)Math.Round(overX.ValueToCoord(knob.XValue, true) + knob.Offset.X), (int)Math.Round(overX.ValueToCoord(12, true) + knob.Offset.X));
+            Assert.Equal(12d, band.ValueEnd, 0.1);
+            Assert.Equal(new[] { min, band.ValueEnd }, new[] { XAxis.Minimum, XAxis.Maximum });
             Assert.Equal(band.ValueEnd, knob.XValue);
         }
 
