@@ -322,9 +322,10 @@ namespace Valrovo.RipVent.ArtifactAnnotator
                 }
             }
 
-            // The fit is recomputed only when the new parameters need it.
+            // The fit is recomputed only when the new parameters need it, from the signals they give.
             if (SigmoidFit.NeedToRecompute(this.config, this.sigmoidFit))
             {
+                this.ComputeData();
                 this.sigmoidFit = this.ComputeSigmoidFit();
             }
 

@@ -327,12 +327,16 @@ namespace Valrovo.RipVent.Tests
             ((ComboBox)Get(dialog, "comboBoxEsophagealPressureFilterOrder")).SelectedIndex = 1;
             ((CheckBox)Get(dialog, "checkBoxSpirometryFlowFilterEnabled")).Checked = false;
             ((NumericUpDown)Get(dialog, "numericUpDownSpirometryFlowTriggerThreshold")).Value = 50000;
-            var fit = Get(form, "sigmoidFit");
+            ((NumericUpDown)Get(dialog, "numericUpDownMiscellaneousSampleIgnoreCount")).Value = 300;
             ((Button)Get(dialog, "buttonUpdate")).PerformClick();
 
-            Assert.NotSame(fit, Get(form, "sigmoidFit"));
-            var flow = ((Measurements)Get(form, "measurements")).Skip(100).Select(m => m.Flow);
-            Assert.Equal(flow, ((Signals)Get(form, "signals"))[SignalType.Fsp]);
+            // The fit is that of the Pes signal as the new settings give it.
+            var measurements = (Measurements)Get(form, "measurements");
+            var expected = SigmoidFit.Compute(Signals.FromMeasurements(measurements, Configuration), Configuration).Triggers;
+            var fitted = ((ISigmoidFit)Get(form, "sigmoidFit")).Triggers;
+            Assert.NotEmpty(fitted);
+            Assert.Equal(expected.Select(t => (t.TriggerType, t.Timestamp)), fitted.Select(t => (t.TriggerType, t.Timestamp)));
+            Assert.Equal(measurements.Skip(300).Select(m => m.Flow), ((Signals)Get(form, "signals"))[SignalType.Fsp]);
 
             Assert.False(Configuration.GetValue<bool>(ConfigParam.EsophagealPressureVisible));
             Assert.Equal("tabPanelEsophagealPressure", Configuration.GetValue<string>(ConfigParam.ActiveTab));

@@ -22,8 +22,10 @@ namespace Valrovo.RipVent.Tests
             // A value set under one name is read under its aliases, also when copied as text.
             config.SetValue(ConfigParam.RibCageRipFlowVisible, true);
             Assert.True(config.GetValue<bool>(ConfigParam.RibcageFlowVisible));
-            config.SetValue(ConfigParam.OverviewSignal, config.GetValue<string>(ConfigParam.OverviewSignal) ?? "Rip");
-            Assert.Equal(SignalType.Frip, config.GetValue<SignalType>(ConfigParam.MiscellaneousOverviewSignal));
+            config.SetValue(ConfigParam.OverviewSignal, SignalType.Rip);
+            var copy = Config.Empty();
+            copy.SetValue(ConfigParam.IfFlowType, config.GetValue<string>(ConfigParam.MiscellaneousOverviewSignal));
+            Assert.Equal(SignalType.Frip, copy.GetValue<SignalType>(ConfigParam.OverviewSignal));
             config.SetValue(ConfigParam.XAxisMaximum, 0.1 + 0.2);
             Assert.Equal(0.1 + 0.2, config.GetValue<double>(ConfigParam.XAxisMaximum));
         }
