@@ -461,8 +461,11 @@ namespace Valrovo.RipVent.ArtifactAnnotator
             minimum = min;
             maximum = max;
 
-            artifactOver.SetValues(min, max);
-            artifactZoom.SetValues(min, max);
+            if (artifactZoom != null)
+            {
+                artifactOver.SetValues(min, max);
+                artifactZoom.SetValues(min, max);
+            }
         }
 
         public void SetDuration(double duration)

@@ -246,6 +246,11 @@ namespace Valrovo.RipVent.Tests
             drawn = Artifacts.Single(a => a.SignalType == SignalType.Paw);
             Assert.Equal(8d, drawn.Minimum, 1);
             Assert.Equal(9d, drawn.Maximum, 1);
+
+            // A span not yet on the charts takes a new duration too.
+            var loose = Artifact.Create(2, 3, SignalType.Fsp, 1);
+            loose.SetDuration(4);
+            Assert.Equal(6d, loose.Maximum);
         }
 
         [Fact]
