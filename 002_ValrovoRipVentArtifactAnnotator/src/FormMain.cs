@@ -1929,9 +1929,12 @@ namespace Valrovo.RipVent.ArtifactAnnotator
 
         private void toolStripMenuItemDelete_Click(object sender, EventArgs e)
         {
-            this.isDirty = true;
-            this.DeleteArtifact(this.selected, true);
-            this.selected = null;
+            if (this.selected != null)
+            {
+                this.isDirty = true;
+                this.DeleteArtifact(this.selected, true);
+                this.selected = null;
+            }
         }
 
         private void toolStripMenuItemArtifactType_Click(object sender, EventArgs e)

@@ -297,6 +297,12 @@ namespace Valrovo.RipVent.Tests
             Assert.Equal(new[] { "Delete Confirmation" }, asked);
             Assert.DoesNotContain(artifact, Artifacts);
             Assert.Single((IList)Lane(SignalType.Fsp).Tag);
+
+            // Delete with no artifact under the mouse asks nothing and deletes nothing.
+            Mouse(Zoom, "OnMouseMove", X(9), Y(Lane(SignalType.Fsp)), MouseButtons.None);
+            Click(form, "toolStripMenuItemDelete");
+            Assert.Single(asked);
+            Assert.Single((IList)Lane(SignalType.Fsp).Tag);
         }
 
         [Fact]
