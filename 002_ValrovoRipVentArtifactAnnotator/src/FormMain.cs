@@ -1614,9 +1614,8 @@ namespace Valrovo.RipVent.ArtifactAnnotator
             this.knobZoomRight.Label.Text = xMax.ToString("0.000");
             
             this.xAxisZoom.RangeChanged += this.XAxisZoom_RangeChanged;
-            // The config receives the raw begin and end values, not the ordered ones.
-            this.config.SetValue(ConfigParam.XAxisMinimum, e.NewBeginValue);
-            this.config.SetValue(ConfigParam.XAxisMaximum, e.NewEndValue);
+            this.config.SetValue(ConfigParam.XAxisMinimum, xMin);
+            this.config.SetValue(ConfigParam.XAxisMaximum, xMax);
         }
 
         /// <summary>
