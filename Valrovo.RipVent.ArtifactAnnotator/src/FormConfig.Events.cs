@@ -124,7 +124,7 @@ namespace Valrovo.RipVent.ArtifactAnnotator {
 
             // This key also changes which esophageal pressure fields are editable, so those
             // enabled states are refreshed right after the value is stored.
-            if (param == ConfigParam.UseShiftedNonCausal) {
+            if (param == ConfigParam.EsophagealPressureUseFittingAlgorithm) {
                 UpdateEsophagealPressure();
             }
         }

@@ -371,7 +371,7 @@ namespace Valrovo.RipVent.ArtifactAnnotator
         private void toolStripMenuItemConfigResize_Click(object sender, EventArgs e)
         {
             var resizeAll = sender == this.toolStripMenuItemConfigResizeAllSignals;
-            var resizeIfFlow = sender == this.toolStripMenuItemConfigResizeOverviewSignal;
+            var resizeOverview = sender == this.toolStripMenuItemConfigResizeOverviewSignal;
             var resizeFlow = sender == this.toolStripMenuItemConfigResizeSpirometryFlow;
             var resizePressure = sender == this.toolStripMenuItemConfigResizeAirwayPressure;
             var resizeEsoph = sender == this.toolStripMenuItemConfigResizeEsophagealPressure;
@@ -379,9 +379,9 @@ namespace Valrovo.RipVent.ArtifactAnnotator
             var resizeRibcage = sender == this.toolStripMenuItemConfigResizeRibCageRipFlow;
             var resizeAbdomen = sender == this.toolStripMenuItemConfigResizeAbdomenRipFlow;
 
-            if (resizeIfFlow || resizeAll)
+            if (resizeOverview || resizeAll)
             {
-                this.ResizeSignal(this.yAxisOver, this.signals[this.config.GetValue<SignalType>(ConfigParam.IfFlowType)]);
+                this.ResizeSignal(this.yAxisOver, this.signals[this.config.GetValue<SignalType>(ConfigParam.MiscellaneousOverviewSignal)]);
             }
 
             if ((resizeFlow || resizeAll) && this.config.GetValue<bool>(ConfigParam.SpirometryFlowVisible))
@@ -933,10 +933,10 @@ namespace Valrovo.RipVent.ArtifactAnnotator
             // are not written back to the config and do not mark the data as dirty.
             this.EnabledChartEvents(false);
 
-            // Series are shifted right by the aggregate sample count times one sample period of
-            // 0.005 s. Example: an aggregate count of 10 starts the series at 0.05 s.
-            var timeOffset = 0.005 * this.config.GetValue<int>(ConfigParam.AggregateSampleCount);
-            var signalType = this.config.GetValue<SignalType>(ConfigParam.IfFlowType);
+            // Series are shifted right by the sample ignore count times one sample period of
+            // 0.005 s. Example: an ignore count of 10 starts the series at 0.05 s.
+            var timeOffset = 0.005 * this.config.GetValue<int>(ConfigParam.SampleIgnoreCount);
+            var signalType = this.config.GetValue<SignalType>(ConfigParam.MiscellaneousOverviewSignal);
 
             this.chartOver.ViewXY.SampleDataSeries[0].SamplesDouble = this.signals[signalType];
             this.chartOver.ViewXY.SampleDataSeries[0].FirstSampleTimeStamp = timeOffset;
@@ -1115,12 +1115,12 @@ namespace Valrovo.RipVent.ArtifactAnnotator
 
         /// <summary>
         /// Rebuilds the trigger markers for every visible signal from the current triggers.
-        /// Expiration markers are drawn only when they are enabled in the config. Pes uses the
-        /// baseline bar setting and the other signals do not.
+        /// Expiration markers are drawn only when they are enabled in the config. Pes shows the
+        /// sigmoid fit's triggers when the fitting algorithm is on; the other signals do not.
         /// </summary>
         private void LoadEventMarkers()
         {
-            var showBarBw = this.config.GetValue<bool>(ConfigParam.TransducerBaselineBarsPes);
+            var useFittedTriggers = this.config.GetValue<bool>(ConfigParam.EsophagealPressureUseFittingAlgorithm);
             var expirationType = this.config.GetValue<bool>(ConfigParam.TriggerExpirationMarkers) ? this.markerExpiration : null;
 
             this.chartZoom.BeginUpdate();
@@ -1132,7 +1132,7 @@ namespace Valrovo.RipVent.ArtifactAnnotator
             this.LoadEventMarkers(this.yAxisZoomPaw, this.seriesZoomPaw, this.triggers[SignalType.Paw, false], 
                 this.markerInspiration, expirationType);
 
-            this.LoadEventMarkers(this.yAxisZoomPes, this.seriesZoomPes, this.triggers[SignalType.Pes, showBarBw], 
+            this.LoadEventMarkers(this.yAxisZoomPes, this.seriesZoomPes, this.triggers[SignalType.Pes, useFittedTriggers], 
                 this.markerInspiration, expirationType);
 
             this.LoadEventMarkers(this.yAxisZoomFrc, this.seriesZoomFrc, this.triggers[SignalType.Frc, false], 
@@ -1442,7 +1442,7 @@ namespace Valrovo.RipVent.ArtifactAnnotator
                 }
                 else if (axis.Equals(this.yAxisOver))
                 {
-                    data = this.signals[this.config.GetValue<SignalType>(ConfigParam.IfFlowType)];
+                    data = this.signals[this.config.GetValue<SignalType>(ConfigParam.MiscellaneousOverviewSignal)];
                 }
 
                 if (data != null)
@@ -1455,12 +1455,12 @@ namespace Valrovo.RipVent.ArtifactAnnotator
         /// <summary>
         /// Sets the Y range of the axis to the minimum and maximum of the signal over the visible X
         /// range of the zoom chart. It assumes 200 samples per second, and it shifts by the
-        /// aggregate sample count, which matches the time offset the series are drawn with.
+        /// sample ignore count, which matches the time offset the series are drawn with.
         /// Example: X from 2.5 s to 4 s with an offset of 10 gives samples 490 to 790.
         /// </summary>
         private void ResizeSignal(AxisY yAxis, double[] signal)
         {
-            var offset = this.config.GetValue<int>(ConfigParam.AggregateSampleCount);
+            var offset = this.config.GetValue<int>(ConfigParam.SampleIgnoreCount);
             // Both indices are clamped to the array, so a view past either end of the recording
             // still reads real samples. An empty signal array leaves no valid index to read.
             var i = Math.Min(Math.Max(0, (int)Math.Round((200 * this.xAxisZoom.Minimum) - offset)), signal.Length - 1);

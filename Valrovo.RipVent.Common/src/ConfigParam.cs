@@ -46,8 +46,6 @@ namespace Valrovo.RipVent.Common
         EsophagealPressureThresholdDelay,
         EsophagealPressureUseZeroDelayFilter,
         EsophagealPressureUseFittingAlgorithm,
-        UseShiftedNonCausal = EsophagealPressureUseFittingAlgorithm,
-        TransducerBaselineBarsPes = EsophagealPressureUseFittingAlgorithm,
 
         /// <summary>The RipFlow filter settings are shared by the three RIP flows.</summary>
         RipFlowFilterEnabled,
@@ -82,13 +80,11 @@ namespace Valrovo.RipVent.Common
         BackupRetentionLimit = BackupFileCount,
         /// <summary>Samples dropped at the start of the recording.</summary>
         SampleIgnoreCount,
-        AggregateSampleCount = SampleIgnoreCount,
         MinArtifactDuration,
         MinimumArtifactDuration = MinArtifactDuration,
         /// <summary>The SignalType shown on the overview chart.</summary>
         MiscellaneousOverviewSignal,
         OverviewSignal = MiscellaneousOverviewSignal,
-        IfFlowType = MiscellaneousOverviewSignal,
 
         OvwViewMinimumY,
         OvwViewMaximumY,

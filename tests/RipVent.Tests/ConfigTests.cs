@@ -17,14 +17,14 @@ namespace Valrovo.RipVent.Tests
 
             // An integer read of a decimal setting, as the dialog stores it.
             config.SetValue(ConfigParam.SampleIgnoreCount, 12.0m);
-            Assert.Equal(12, config.GetValue<int>(ConfigParam.AggregateSampleCount));
+            Assert.Equal(12, config.GetValue<int>(ConfigParam.SampleIgnoreCount));
 
             // A value set under one name is read under its aliases, also when copied as text.
             config.SetValue(ConfigParam.RibCageRipFlowVisible, true);
             Assert.True(config.GetValue<bool>(ConfigParam.RibcageFlowVisible));
             config.SetValue(ConfigParam.OverviewSignal, SignalType.Rip);
             var copy = Config.Empty();
-            copy.SetValue(ConfigParam.IfFlowType, config.GetValue<string>(ConfigParam.MiscellaneousOverviewSignal));
+            copy.SetValue(ConfigParam.MiscellaneousOverviewSignal, config.GetValue<string>(ConfigParam.OverviewSignal));
             Assert.Equal(SignalType.Frip, copy.GetValue<SignalType>(ConfigParam.OverviewSignal));
             config.SetValue(ConfigParam.XAxisMaximum, 0.1 + 0.2);
             Assert.Equal(0.1 + 0.2, config.GetValue<double>(ConfigParam.XAxisMaximum));
@@ -35,14 +35,14 @@ namespace Valrovo.RipVent.Tests
         {
             var path = Path.GetTempFileName();
             var config = Config.Default();
-            config.SetValue(ConfigParam.IfFlowType, SignalType.Rib);
+            config.SetValue(ConfigParam.OverviewSignal, SignalType.Rib);
             config.SetValue(ConfigParam.PatientId, "P 7");
             config.SetValue(ConfigParam.OvwViewMinimumY, -1.0 / 3);
             Config.Save(path, config);
 
             var text = File.ReadAllText(path);
             Assert.Contains("MiscellaneousOverviewSignal=Frc", text);
-            Assert.DoesNotContain("IfFlowType", text);
+            Assert.DoesNotContain("\nOverviewSignal=", text);
 
             var loaded = Config.Load(path);
             Assert.Equal(SignalType.Frc, loaded.GetValue<SignalType>(ConfigParam.OverviewSignal));
