@@ -134,8 +134,8 @@ namespace Valrovo.RipVent.ArtifactAnnotator
         {
             foreach (var control in tabPanel.Controls)
             {
-                if (control is Label)
-                    return (control as Label).Text;
+                if (control is Label label)
+                    return label.Text;
             }
             return null;
         }

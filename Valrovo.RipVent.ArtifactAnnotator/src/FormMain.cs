@@ -455,10 +455,10 @@ namespace Valrovo.RipVent.ArtifactAnnotator
         /// </summary>
         private void BackupFiles(string path)
         {
-            var prefix = this.config.GetValue<int>(ConfigParam.BackupRetentionLimit);
+            var limit = this.config.GetValue<int>(ConfigParam.BackupRetentionLimit);
             // Math.Max keeps the delete scan from starting at zero or a negative index when the
             // limit is zero or negative.
-            var index = Math.Max(prefix, 1);
+            var index = Math.Max(limit, 1);
             while (true)
             {
                 var arcPath = this.AddBackupIndex(path, index);
@@ -470,13 +470,13 @@ namespace Valrovo.RipVent.ArtifactAnnotator
                 index += 1;
             }
 
-            if (prefix > 0)
+            if (limit > 0)
             {
-                var arcPrev = this.AddBackupIndex(path, prefix);
+                var arcPrev = this.AddBackupIndex(path, limit);
 
                 // The copies must run from the highest index down to the lowest, or a copy would
                 // overwrite the next one before that one had been moved.
-                for (var i = prefix - 1; i > 0; --i)
+                for (var i = limit - 1; i > 0; --i)
                 {
                     var arcPath = this.AddBackupIndex(path, i);
                     this.CopyFileIfExists(arcPath, arcPrev);
@@ -658,7 +658,6 @@ namespace Valrovo.RipVent.ArtifactAnnotator
                 this.chartOver.BeginUpdate();
                 this.UnloadArtifacts();
 
-                this.chartOver.Visible = false;
                 this.chartOver.Visible = false;
                 this.chartOver.ViewXY.Bands.Clear();
                 this.chartOver.ViewXY.SampleDataSeries[0].Clear();
@@ -1121,28 +1120,28 @@ namespace Valrovo.RipVent.ArtifactAnnotator
         private void LoadEventMarkers()
         {
             var useFittedTriggers = this.config.GetValue<bool>(ConfigParam.EsophagealPressureUseFittingAlgorithm);
-            var expirationType = this.config.GetValue<bool>(ConfigParam.TriggerExpirationMarkers) ? this.markerExpiration : null;
+            var expirationMarker = this.config.GetValue<bool>(ConfigParam.TriggerExpirationMarkers) ? this.markerExpiration : null;
 
             this.chartZoom.BeginUpdate();
             this.EnabledChartEvents(false);
 
             this.LoadEventMarkers(this.yAxisZoomFsp, this.seriesZoomFsp, this.triggers[SignalType.Fsp, false], 
-                this.markerInspiration, expirationType);
+                this.markerInspiration, expirationMarker);
 
             this.LoadEventMarkers(this.yAxisZoomPaw, this.seriesZoomPaw, this.triggers[SignalType.Paw, false], 
-                this.markerInspiration, expirationType);
+                this.markerInspiration, expirationMarker);
 
             this.LoadEventMarkers(this.yAxisZoomPes, this.seriesZoomPes, this.triggers[SignalType.Pes, useFittedTriggers], 
-                this.markerInspiration, expirationType);
+                this.markerInspiration, expirationMarker);
 
             this.LoadEventMarkers(this.yAxisZoomFrc, this.seriesZoomFrc, this.triggers[SignalType.Frc, false], 
-                this.markerInspiration, expirationType);
+                this.markerInspiration, expirationMarker);
 
             this.LoadEventMarkers(this.yAxisZoomFab, this.seriesZoomFab, this.triggers[SignalType.Fab, false], 
-                this.markerInspiration, expirationType);
+                this.markerInspiration, expirationMarker);
         
             this.LoadEventMarkers(this.yAxisZoomFrip, this.seriesZoomFrip, this.triggers[SignalType.Frip, false], 
-                this.markerInspiration, expirationType);
+                this.markerInspiration, expirationMarker);
 
             this.EnabledChartEvents(true);
             this.chartZoom.EndUpdate();
@@ -1765,7 +1764,7 @@ namespace Valrovo.RipVent.ArtifactAnnotator
         /// </summary>
         private void LoadArtifactTypes()
         {
-            var code = (string)null;
+            string line = null;
 
             this.toolStripMenuItemUncategorized.Tag = new MenuItemTag(1, ArtifactCategory.None);
             try
@@ -1773,40 +1772,40 @@ namespace Valrovo.RipVent.ArtifactAnnotator
                 using (var sr = new StreamReader(new MemoryStream(Convert.FromBase64String(File.ReadAllText("Artifacts.cfg")), false)))
                 {
                     var i = 0;
-                    var sep1 = new char[] { '+' };
-                    var sep2 = new char[] { ':', '(', ')' };
+                    var keySeparators = new char[] { '+' };
+                    var separators = new char[] { ':', '(', ')' };
                     var dictCodeToTitle = new Dictionary<int, string>();
 
-                    while ((code = sr.ReadLine()) != null)
+                    while ((line = sr.ReadLine()) != null)
                     {
-                        if (!String.IsNullOrWhiteSpace(code))
+                        if (!String.IsNullOrWhiteSpace(line))
                         {
-                            var t2 = code.Split(sep2, StringSplitOptions.RemoveEmptyEntries);
-                            if (t2.Length != 2 && t2.Length != 3)
+                            var parts = line.Split(separators, StringSplitOptions.RemoveEmptyEntries);
+                            if (parts.Length != 2 && parts.Length != 3)
                             {
                                 // Any line that does not fit this format throws. The catch block
                                 // then reports that line.
                                 throw new Exception();
                             }
 
-                            var t1 = t2[0].Trim();
-                            var j = t1.IndexOf(' ');
+                            var title = parts[0].Trim();
+                            var j = title.IndexOf(' ');
                             // The category is parsed from the untrimmed first part. Leading spaces
                             // there make the lookup fail.
-                            if (j == -1 || !Enum.TryParse(t2[0].Substring(0, j), out ArtifactCategory category))
+                            if (j == -1 || !Enum.TryParse(parts[0].Substring(0, j), out ArtifactCategory category))
                             {
                                 throw new Exception();
                             }
 
-                            if (!Int32.TryParse(t2[1], out var value))
+                            if (!Int32.TryParse(parts[1], out var artifactCode))
                             {
                                 throw new Exception();
                             }
 
                             var keys = Keys.None;
-                            if (t2.Length == 3)
+                            if (parts.Length == 3)
                             {
-                                foreach (var shortcutKey in t2[2].Split(sep1, StringSplitOptions.RemoveEmptyEntries))
+                                foreach (var shortcutKey in parts[2].Split(keySeparators, StringSplitOptions.RemoveEmptyEntries))
                                 {
                                     if (!Enum.TryParse<Keys>(shortcutKey, out var k))
                                     {
@@ -1818,9 +1817,9 @@ namespace Valrovo.RipVent.ArtifactAnnotator
 
                             // A code that appears twice makes Add throw, and the whole file is
                             // rejected.
-                            dictCodeToTitle.Add(value, t1);
-                            var item = new ToolStripMenuItem(t1);
-                            item.Tag = new MenuItemTag(value, category);
+                            dictCodeToTitle.Add(artifactCode, title);
+                            var item = new ToolStripMenuItem(title);
+                            item.Tag = new MenuItemTag(artifactCode, category);
                             item.Click += this.toolStripMenuItemArtifactType_Click;
                             if (keys != Keys.None)
                             {
@@ -1843,15 +1842,15 @@ namespace Valrovo.RipVent.ArtifactAnnotator
                 // loaded (closing within Load itself fails under Mono).
                 this.Load += (s, e) => this.BeginInvoke(new Action(this.Close));
 
-                // Code is still null when the failure happened before any line was read, such as a
-                // missing file or invalid Base64. Otherwise it holds the line that failed.
-                if (code == null)
+                // The line is still null when the failure happened before any line was read, such as
+                // a missing file or invalid Base64. Otherwise it holds the line that failed.
+                if (line == null)
                 {
                     MessageBox.Show(this, "Missing configuration file, \"Artifacts.cfg\".", "Initialization Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else
                 {
-                    MessageBox.Show(this, "Invalid line in artifact configuration file, \"Artifacts.cfg\".\n\n" + code, "Initialization Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(this, "Invalid line in artifact configuration file, \"Artifacts.cfg\".\n\n" + line, "Initialization Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
