@@ -49,15 +49,15 @@ namespace Valrovo.RipVent.ArtifactAnnotator {
 
 			var right = Width - 1;
 			var bottom = Height - 1;
-			var top = Math.Min(borderGapY1, borderGapY2);
-			var bottom1 = Math.Max(borderGapY1, borderGapY2);
+			var gapTop = Math.Min(borderGapY1, borderGapY2);
+			var gapBottom = Math.Max(borderGapY1, borderGapY2);
 			var pen = SystemPens.ActiveBorder;
 
-			e.Graphics.DrawLine(pen, 0, top, 0, 0);
+			e.Graphics.DrawLine(pen, 0, gapTop, 0, 0);
 			e.Graphics.DrawLine(pen, 0, 0, right, 0);
 			e.Graphics.DrawLine(pen, right, 0, right, bottom);
 			e.Graphics.DrawLine(pen, right, bottom, 0, bottom);
-			e.Graphics.DrawLine(pen, 0, bottom, 0, bottom1);
+			e.Graphics.DrawLine(pen, 0, bottom, 0, gapBottom);
 		}
 
 		public event EventHandler BorderGapY1Changed;
